@@ -24,7 +24,7 @@ namespace WELROFEN.RibbonDXNet {
 				var encoding = Encoding.GetEncoding(0);
 				return encoding != null && encoding.IsSingleByte ? encoding : Encoding.GetEncoding(1252);
 			} catch(Exception) {
-				return Encoding.Latin1;
+				return Encoding.GetEncoding("ISO-8859-1");
 			}
 		}
 
@@ -64,6 +64,51 @@ namespace WELROFEN.RibbonDXNet {
     /// through unchanged.
     /// </summary>
     public static string ConvertAPLChars(this string str) {
+      // Upper-case placeholder tokens become their APL glyphs first, one pass per token in the
+      // listed order, each pass working on the previous result.
+      string retVal = str;
+      string pattern = "";
+
+      pattern = "APLGRAVE";
+      retVal = retVal.Replace(pattern, "`");
+
+      pattern = "APLUP";
+      retVal = retVal.Replace(pattern, "⍐");
+
+      pattern = "APLDOWN";
+      retVal = retVal.Replace(pattern, "⍗");
+
+      pattern = "APLLEFT";
+      retVal = retVal.Replace(pattern, "←");
+
+      pattern = "APLRIGHT";
+      retVal = retVal.Replace(pattern, "→");
+
+      pattern = "APLUPBARUP";
+      retVal = retVal.Replace(pattern, "⍠");
+
+      pattern = "APLSHOE";
+      retVal = retVal.Replace(pattern, "⍞");
+
+      pattern = "APLATOP";
+      retVal = retVal.Replace(pattern, "⍤");
+
+      pattern = "APLDERIV";
+      retVal = retVal.Replace(pattern, "⍒");
+
+      pattern = "APLMONOCOLON";
+      retVal = retVal.Replace(pattern, "⍊");
+
+      pattern = "APLENCLOSE";
+      retVal = retVal.Replace(pattern, "⍓");
+
+      pattern = "APLENCLOSE";
+      retVal = retVal.Replace(pattern, "⊂");
+
+      pattern = "APLEPSILONUNDER";
+      retVal = retVal.Replace(pattern, "⍷");
+
+      str = retVal;
       var encoding = ansiEncoding;
       var list = new List<char>();
       char chr;

@@ -14,79 +14,12 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.Skins;
-using DevExpress.Utils.Commands;
 using WELROFEN.Licensing;
 
 namespace WELROFEN.RibbonDXNet
 {
-    [Guid("1a06cda6-da34-4add-814c-9ee282d9d8bb")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComDefaultInterface(typeof(IRibbonDXNet))]
-    [ComSourceInterfaces(typeof(IRibbonDXNetEvents))]
-    [ComVisible(true)]
     public partial class RibbonDXNet : EmbeddableUserControl, IRibbonDXNet, IProvideClassInfo
     {
-        #region Members
-        public bool Visible { get; set; }
-        /// <summary>
-        /// Selected color
-        /// </summary>
-        public Color selColor;
-
-        /// <summary>
-        /// Popup show color button
-        /// </summary>
-        public BarButtonItem bbiFontColorPopup;
-
-        public bool CalledFromAPL { get; set; }
-        /// <summary>
-        /// Font color button
-        /// </summary>
-        public BarButtonItem iFontColor;
-
-        public BarEditItem barEditItem;
-
-        /// <summary>
-        /// Dropdown Font size select
-        /// </summary>
-        public BarEditItem beiFontSize;
-
-        /// <summary>
-        /// popup for select a color
-        /// </summary>
-        public ColorPopup cp;
-
-        /// <summary>
-        /// Dropdown Font select
-        /// </summary>
-        public GalleryDropDown gddFont;
-
-        /// <summary>
-        /// Dropdown font color select
-        /// </summary>
-        public GalleryDropDown gddFontColor;
-
-        /// <summary>
-        /// Active font item in gallery
-        /// </summary>
-        public GalleryItem fCurrentFontItem;
-
-        /// <summary>
-        /// Active color item in popup
-        /// </summary>
-        public GalleryItem fCurrentColorItem;
-        public PopupControlContainer popupControlContainer1;
-        public RepositoryItemColorPickEdit repColorPickEdit;
-        public RepositoryItemSpinEdit repSpinEdit;
-        public RepositoryItemComboBox repComboBox;
-        public RibbonPage page;
-        public RibbonPageGroup group;
-        public RibbonGalleryBarItem rgbiFont;
-        public RibbonGalleryBarItem rgbiFontColor;
-        #endregion
-        private MyRibbonControl ribbonControl1;
-
         /// <summary>
         /// Add Color Pick Edit to ribbon control
         /// </summary>

@@ -10,16 +10,10 @@ using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.Gallery;
 using WELROFEN.Licensing;
 
 namespace WELROFEN.RibbonDXNet
 {
-	[ClassInterface(ClassInterfaceType.None)]
-	[ComDefaultInterface(typeof(IRibbonDXNet))]
-	[Guid("1a06cda6-da34-4add-814c-9ee282d9d8bb")]
-	[ComSourceInterfaces(typeof(IRibbonDXNetEvents))]
-	[ComVisible(true)]
 	public partial class RibbonDXNet : EmbeddableUserControl, IRibbonDXNet, IProvideClassInfo
 	{
 		public void RemoveGroupButton(string pageTitle, string pageGroupTitle, string buttonGroupTitle, string buttonTitle)
@@ -493,6 +487,21 @@ namespace WELROFEN.RibbonDXNet
 				{
 					buttonGroup = GetButtonGroupByName(page, group, buttonGroupTitle);
 					return buttonGroup;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Returns the first button group link whose trimmed caption matches case-insensitively.
+		/// </summary>
+		private BarButtonGroup GetButtonGroupByName(RibbonPage page, RibbonPageGroup group, string buttonGroupTitle)
+		{
+			foreach (BarItemLink itemLink in group.ItemLinks)
+			{
+				if (itemLink.Item is BarButtonGroup && itemLink.Caption.Trim().ToLower() == buttonGroupTitle.Trim().ToLower())
+				{
+					return (BarButtonGroup)itemLink.Item;
 				}
 			}
 			return null;

@@ -6,16 +6,12 @@ namespace WELROFEN.RibbonDXNet
     using System.IO;
     using DevExpress.LookAndFeel;
     using DevExpress.XtraBars;
-    using DevExpress.Accessibility;
     using DevExpress.Utils;
     using WELROFEN.RibbonDXNet.Properties;
-    using DevExpress.Utils.Svg;
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraBars.Ribbon.ViewInfo;
     using System.Linq;
     using System.Text;
-    using WELROFEN.CompileResourcesDXNet.ResourceManager;
-    using DevExpress.XtraBars.Ribbon.Gallery;
     using DevExpress.XtraEditors;
 
     public partial class RibbonDXNet : EmbeddableUserControl, IRibbonDXNet, IProvideClassInfo

@@ -10,15 +10,8 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.Gallery;
-using DevExpress.XtraBars.Alerter;
-using DevExpress.XtraBars.Commands;
-using DevExpress.Utils.About;
-using DevExpress.Utils.Paint;
 using DevExpress.LookAndFeel;
 
-using DevExpress.Skins;
-using DevExpress.Tutorials.Skinning;
 
 namespace WELROFEN.RibbonDXNet
 {

@@ -1,13 +1,8 @@
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Menu;
-using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.Mask;
-using DevExpress.XtraBars.Alerter;
-using DevExpress.XtraBars.Customization;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -29,13 +24,7 @@ using System.Text.Json.Serialization;
 using System.Threading;
 using System.Reflection.PortableExecutable;
 using System.Xml.Schema;
-using DevExpress.XtraBars.Controls;
-using PanelControl = DevExpress.XtraEditors.PanelControl;
-using DevExpress.XtraBars.Ribbon.Gallery;
-using DevExpress.XtraEditors.DXErrorProvider;
 using System.Globalization;
-using DevExpress.XtraBars.Docking2010;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
 
 namespace WELROFEN.RibbonDXNet
@@ -329,6 +318,12 @@ namespace WELROFEN.RibbonDXNet
                 {
                     System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(aCulture[0]);
                     System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(aCulture[0]);
+                }
+                // Under a French culture the bars and the editors speak French from now on.
+                if (System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "fr")
+                {
+                    DevExpress.XtraBars.Localization.BarLocalizer.Active = new FrenchBarLocalizer();
+                    DevExpress.XtraEditors.Controls.Localizer.Active = new FrenchEditorsLocalizer();
                 }
             }
         }

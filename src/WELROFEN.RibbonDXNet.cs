@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.Tutorials.Controls;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Helpers;
@@ -41,8 +40,10 @@ public partial class RibbonDXNet : EmbeddableUserControl, IRibbonDXNet, IProvide
 
     private void SetResultColor(Color color, DevExpress.XtraBars.Ribbon.GalleryItem item)
     {
-        cp.ResultColor = color;
-        selColor = cp.ResultColor;
+        // The colour popup exists only once a font gallery has been added.
+        if (cp != null)
+            cp.ResultColor = color;
+        selColor = color;
 
         if (item != null)
             CurrentColorItem = item;
@@ -625,7 +626,6 @@ public partial class RibbonDXNet : EmbeddableUserControl, IRibbonDXNet, IProvide
             buttonName = buttonName.Substring(0, buttonName.LastIndexOf("_"));
             buttonName = buttonName + "_" + buttonCaption;
 
-            button.PerformClick();
             ButtonItemClick(Extensions.ANSI2AV(buttonName, CalledFromAPL));
         }
     }
