@@ -22,9 +22,8 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        public ItemClickEventArgs(BarItem item) { Item = item; }
         public BarItem Item { get; }
-        public BarItemLink Link { get; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -53,7 +52,7 @@ namespace DevExpress.XtraBars
         public void PerformClick()
         {
             if (Enabled)
-                ItemClick?.Invoke(this, new ItemClickEventArgs(this, null));
+                ItemClick?.Invoke(this, new ItemClickEventArgs(this));
         }
 
         internal virtual BarItemLink CreateLink() => new BarItemLink(this);

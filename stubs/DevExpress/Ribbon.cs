@@ -104,8 +104,7 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonBarManager
     {
-        public RibbonBarManager(RibbonControl ribbon) { Ribbon = ribbon; }
-        public RibbonControl Ribbon { get; }
+        public RibbonBarManager(RibbonControl ribbon) { }
         protected BarSelectionInfo SelectionInfo { get; } = new BarSelectionInfo();
     }
 
@@ -191,8 +190,7 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class GalleryItemClickEventArgs : EventArgs
     {
-        public GalleryItemClickEventArgs(BaseGallery gallery, GalleryItem item) { Gallery = gallery; Item = item; }
-        public BaseGallery Gallery { get; }
+        public GalleryItemClickEventArgs(GalleryItem item) { Item = item; }
         public GalleryItem Item { get; }
     }
 
@@ -244,7 +242,7 @@ namespace DevExpress.XtraBars.Ribbon
         public void MakeVisible(GalleryItem item) { }
 
         /// <summary>The user clicks an item of this gallery.</summary>
-        public void ClickItem(GalleryItem item) => ItemClick?.Invoke(this, new GalleryItemClickEventArgs(this, item));
+        public void ClickItem(GalleryItem item) => ItemClick?.Invoke(this, new GalleryItemClickEventArgs(item));
     }
 
     public class StandaloneGallery : BaseGallery
