@@ -271,12 +271,10 @@ namespace DevExpress.XtraBars.Ribbon.ViewInfo
 {
     public class RibbonViewInfo
     {
-        RibbonPanelViewInfo panel;
         RibbonPageHeaderViewInfo header;
         public RibbonViewInfo(RibbonControl ribbon) { Ribbon = ribbon; }
         public RibbonControl Ribbon { get; }
         public RibbonBarManager Manager => Ribbon.Manager;
-        public RibbonPanelViewInfo Panel => panel ??= CreatePanelInfo();
         public RibbonPageHeaderViewInfo Header => header ??= CreateHeaderInfo();
         protected virtual RibbonPanelViewInfo CreatePanelInfo() => new RibbonPanelViewInfo(this);
         protected virtual RibbonPageHeaderViewInfo CreateHeaderInfo() => new RibbonPageHeaderViewInfo(this);
@@ -284,8 +282,7 @@ namespace DevExpress.XtraBars.Ribbon.ViewInfo
 
     public class RibbonPanelViewInfo
     {
-        public RibbonPanelViewInfo(RibbonViewInfo viewInfo) { ViewInfo = viewInfo; }
-        public RibbonViewInfo ViewInfo { get; }
+        public RibbonPanelViewInfo(RibbonViewInfo viewInfo) { }
     }
 
     public class RibbonPageViewInfo
