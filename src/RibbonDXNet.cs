@@ -212,11 +212,12 @@ namespace WELROFEN.RibbonDXNet
                     {
                         OnEnter(EventArgs.Empty);
                     }
-                    else if (m.Msg == ActiveXControlHelpers.WM_DESTROY && !IsDisposed && !Disposing)
-                    {
-                        Dispose();
-                    }
                 }
+            }
+            // The host destroying the window disposes the control.
+            else if (m.Msg == ActiveXControlHelpers.WM_DESTROY && !IsDisposed && !Disposing)
+            {
+                Dispose();
             }
             // Every message still reaches the base procedure; none is swallowed here.
             base.WndProc(ref m);

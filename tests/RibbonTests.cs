@@ -38,6 +38,14 @@ namespace WELROFEN.RibbonDXNet.Tests
             Assert.False(host.Enabled);
             host.Destroy();
             Assert.True(rib.IsDisposed);
+
+            // The host destroying its window disposes the control embedded in it.
+            RibbonDXNet embedded = new RibbonDXNet();
+            Form other = new Form();
+            ((IRibbonDXNet)embedded).EmbedIn(other.Handle.ToInt32(), 0, 0, 150, 800);
+            other.Dispose();
+            Application.DoEvents();
+            Assert.True(embedded.IsDisposed);
         }
 
         [Fact]
