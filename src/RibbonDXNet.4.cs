@@ -61,14 +61,13 @@ namespace WELROFEN.RibbonDXNet
         #region private Icon StringToIcon(string iconString)
 
         /// <summary>
-        /// Builds an Icon from a string that carries the icon file bytes, one per character. ASCII
-        /// encoding turns every character above 127 into the byte 0x3F ('?'), so only 7-bit values
-        /// come through intact. A null string throws ArgumentNullException, and bytes that are not
-        /// icon data make the Icon constructor throw.
+        /// Builds an Icon from a string that carries the icon file bytes, one per character. Latin1
+        /// turns each character from 0 to 255 into the byte of the same value. A null string throws
+        /// ArgumentNullException, and bytes that are not icon data make the Icon constructor throw.
         /// </summary>
         private Icon StringToIcon(string iconString)
         {
-            using (MemoryStream stream = new MemoryStream(Encoding.ASCII.GetBytes(iconString)))
+            using (MemoryStream stream = new MemoryStream(Encoding.GetEncoding("ISO-8859-1").GetBytes(iconString)))
             {
                 // The Icon is returned from inside the using block; the stream is disposed only
                 // after the constructor has returned.

@@ -238,7 +238,7 @@ public class FrenchEditorsLocalizer : Localizer
 		    result = "*";
 		    break;
 		case StringId.FilterCriteriaToStringBinaryOperatorNotEqual:
-		    result = "";
+		    result = "<>";
 		    break;
 		case StringId.FilterCriteriaToStringBinaryOperatorPlus:
 		    result = "+";
@@ -577,7 +577,7 @@ public class FrenchEditorsLocalizer : Localizer
 		    result = "Oui";
 		    break;
 		default:
-		    result = string.Empty;
+		    result = base.GetLocalizedString(id);
 		    break;
 	    }
 	    return result;

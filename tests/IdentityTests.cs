@@ -81,6 +81,9 @@ namespace WELROFEN.RibbonDXNet.Tests
                 Assert.Equal("fr-FR", Thread.CurrentThread.CurrentUICulture.Name);
                 Assert.Equal("Annuler", BarLocalizer.Active.GetLocalizedString(BarString.Cancel));
                 Assert.Equal("Annuler", Localizer.Active.GetLocalizedString(StringId.Cancel));
+                Assert.Equal("<>", Localizer.Active.GetLocalizedString(StringId.FilterCriteriaToStringBinaryOperatorNotEqual));
+                // An id with no French text keeps the base localizer's text.
+                Assert.Equal(new Localizer().GetLocalizedString(StringId.PictureEditMenuLoad), Localizer.Active.GetLocalizedString(StringId.PictureEditMenuLoad));
             }
             finally
             {

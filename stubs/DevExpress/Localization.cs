@@ -113,7 +113,7 @@ namespace DevExpress.XtraEditors.Controls
         NavigatorFirstButtonHint, NavigatorLastButtonHint, NavigatorNextButtonHint,
         NavigatorNextPageButtonHint, NavigatorPreviousButtonHint, NavigatorPreviousPageButtonHint,
         NavigatorRemoveButtonHint, NavigatorTextStringFormat, None, NotValidArrayLength, OK,
-        PreviewPanelText, ProgressCancel, ProgressCancelPending, ProgressCreateDocument,
+        PictureEditMenuLoad, PreviewPanelText, ProgressCancel, ProgressCancelPending, ProgressCreateDocument,
         ProgressExport, ProgressLoadingData, ProgressPrinting, RestoreLayoutDialogFileFilter,
         RestoreLayoutDialogTitle, SaveLayoutDialogFileFilter, SaveLayoutDialogTitle, Secs,
         TabHeaderButtonClose, TabHeaderButtonNext, TabHeaderButtonPrev, TabHeaderSelectorButton,
