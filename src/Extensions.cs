@@ -65,12 +65,16 @@ namespace WELROFEN.RibbonDXNet {
     /// </summary>
     public static string ConvertAPLChars(this string str) {
       // Upper-case placeholder tokens become their APL glyphs first, one pass per token in the
-      // listed order, each pass working on the previous result.
+      // listed order, each pass working on the previous result. A token that holds another comes
+      // before it, and APLENCLOSE is the enclose glyph.
       string retVal = str;
       string pattern = "";
 
       pattern = "APLGRAVE";
       retVal = retVal.Replace(pattern, "`");
+
+      pattern = "APLUPBARUP";
+      retVal = retVal.Replace(pattern, "⍠");
 
       pattern = "APLUP";
       retVal = retVal.Replace(pattern, "⍐");
@@ -83,9 +87,6 @@ namespace WELROFEN.RibbonDXNet {
 
       pattern = "APLRIGHT";
       retVal = retVal.Replace(pattern, "→");
-
-      pattern = "APLUPBARUP";
-      retVal = retVal.Replace(pattern, "⍠");
 
       pattern = "APLSHOE";
       retVal = retVal.Replace(pattern, "⍞");
@@ -100,10 +101,10 @@ namespace WELROFEN.RibbonDXNet {
       retVal = retVal.Replace(pattern, "⍊");
 
       pattern = "APLENCLOSE";
-      retVal = retVal.Replace(pattern, "⍓");
+      retVal = retVal.Replace(pattern, "⊂");
 
       pattern = "APLENCLOSE";
-      retVal = retVal.Replace(pattern, "⊂");
+      retVal = retVal.Replace(pattern, "⍓");
 
       pattern = "APLEPSILONUNDER";
       retVal = retVal.Replace(pattern, "⍷");
@@ -226,12 +227,14 @@ namespace WELROFEN.RibbonDXNet {
 		}
 
 		/// <summary>
-		/// ISO-8859-8 is only available once the code pages provider is registered, which
-		/// GetAnsiEncoding does. The result holds whatever that encoder substitutes for characters
-		/// it lacks, read back as UTF-8. ASCII text round-trips unchanged.
+		/// ISO-8859-8 is only available once the code pages provider is registered, so it is
+		/// registered here too: ansiEncoding may not be initialized yet. The result holds whatever
+		/// that encoder substitutes for characters it lacks, read back as UTF-8. ASCII text
+		/// round-trips unchanged.
 		/// </summary>
 		public static string RemoveDiacritics(this string accentedStr) {
 			byte[] tempBytes;
+			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 			tempBytes = Encoding.GetEncoding("ISO-8859-8").GetBytes(accentedStr);
 			return Encoding.UTF8.GetString(tempBytes);
 		}

@@ -175,6 +175,9 @@ namespace WELROFEN.RibbonDXNet.Tests
             // Mono has no system ANSI code page, so the glyphs' bytes are read as Latin1.
             Assert.Equal("x\u0006y\r\u0095z\u00fd", "xAPLLEFTy\r\n⎕z¯".ConvertAPLChars());
             Assert.Equal("plain text", "plain text".ConvertAPLChars());
+            // A token that holds a shorter one is replaced whole.
+            Assert.Equal("⍠", "APLUPBARUP".ConvertAPLChars());
+            Assert.Equal("⊂".ConvertAPLChars(), "APLENCLOSE".ConvertAPLChars());
         }
 
         [Fact]
