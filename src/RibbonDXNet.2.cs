@@ -289,7 +289,8 @@ namespace WELROFEN.RibbonDXNet
             string tag = (string)comboBox.Properties.Tag;
 
             // Clearing the value on every popup means re-picking the entry already shown still
-            // changes SelectedIndex and raises SelectedIndexChanged.
+            // changes SelectedIndex and raises SelectedIndexChanged. The clearing itself is not
+            // reported.
             comboBox.EditValue = null;
         }
 
@@ -303,6 +304,10 @@ namespace WELROFEN.RibbonDXNet
             var comboBox = sender as ComboBoxEdit;
 
             string tag = (string)comboBox.Properties.Tag;
+
+            // The value cleared when the list opens leaves no item selected: nothing was picked.
+            if (comboBox.SelectedIndex < 0)
+                return;
 
             // Fire ValueChanged event (APL)
             SelectedIndexChanged(tag, comboBox.SelectedIndex + 1, (string)comboBox.SelectedItem);

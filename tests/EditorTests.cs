@@ -81,6 +81,7 @@ namespace WELROFEN.RibbonDXNet.Tests
             Assert.Single(events);
             combo.OpenList();
             Assert.Null(combo.EditValue);
+            Assert.Single(events);
             combo.Pick(1);
             Assert.Equal(2, events.Count);
             // A list-only combo takes no typed text; a free one does.

@@ -28,10 +28,14 @@ namespace DevExpress.XtraEditors
             {
                 if (Equals(editValue, value))
                     return;
+                object previous = editValue;
                 editValue = value;
                 Properties.OnEditValueChanged(this);
+                OnEditValueChanged(previous);
             }
         }
+
+        protected virtual void OnEditValueChanged(object previous) { }
 
         internal void Attach(BarEditItem item, RepositoryItem properties)
         {
@@ -78,11 +82,16 @@ namespace DevExpress.XtraEditors
             get => Properties.Items.IndexOf(EditValue);
             set
             {
-                if (value == SelectedIndex)
-                    return;
-                EditValue = value < 0 ? null : Properties.Items[value];
-                Properties.OnSelectedIndexChanged(this);
+                if (value != SelectedIndex)
+                    EditValue = value < 0 ? null : Properties.Items[value];
             }
+        }
+
+        /// <summary>A new value that moves the index, a pick or a cleared value, raises SelectedIndexChanged.</summary>
+        protected override void OnEditValueChanged(object previous)
+        {
+            if (Properties.Items.IndexOf(previous) != SelectedIndex)
+                Properties.OnSelectedIndexChanged(this);
         }
 
         /// <summary>The user opens the list.</summary>
