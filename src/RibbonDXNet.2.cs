@@ -563,6 +563,7 @@ namespace WELROFEN.RibbonDXNet
                         // readable, and are marked in the description.
                         if (ControlUtils.IsSymbolFont((Font)((object[])item.Tag)[1]))
                         {
+                            ((Font)((object[])item.Tag)[1]).Dispose();
                             item.Tag = new object[] { rgbiFont.Name, new Font(AppearanceObject.DefaultFont.FontFamily, 9F) };
                             item.Description = item.Description + " (Symbol Font)";
                         }

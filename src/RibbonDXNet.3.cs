@@ -28,7 +28,7 @@ namespace WELROFEN.RibbonDXNet
 					// links are considered.
 					if (buttonGroupByName.ItemLinks[i] is BarButtonItemLink && buttonGroupByName.ItemLinks[i].Caption.Trim().ToLower() == buttonTitle.Trim().ToLower())
 					{
-						buttonGroupByName.ItemLinks.RemoveAt(i);
+						buttonGroupByName.ItemLinks.RemoveAt(i--);
 					}
 				}
 			}
@@ -558,7 +558,8 @@ namespace WELROFEN.RibbonDXNet
 			// whenever the named resource cannot be read.
 			string base64String = "iVBORw0KGgoAAAANSUhEUgAAABAAAAAQCAYAAAAf8/9hAAAABGdBTUEAAK/INwWK6QAAABl0RVh0U29mdHdhcmUAQWRvYmUgSW1hZ2VSZWFkeXHJZTwAAAKJSURBVDhPZZNdSFNxGMafM225zablKj/XDG82K6hAIfAivPGupKRAtAuJNE4liUWtRKguulC868MuuppNSY3SchBEUWnNdLo5NBSd5szMm66C7by9/6NnbfMPB87X73ne5zn/AyStP5fKHOvVh10rlY5wqMJOs8eLaKqkYNl3KMc1XLTLkfx+7JqqivXrtUfcPysdyvdiEwVsOpq0SjSeL9FonkQj1jT6sN9CnmyTuxvQJwgJ+FfVAd98qSU6XShRcB/IXwDy5YO+5YG+5oCGs0Ef94CGdhuUnvRtvtZ4kdVTdvdCSVZ02gb63dlGy7flBHiE4dlrDfTjUQe9s4D6zXrlQQpc6hThE0WOpYpCZcYmqbC2Fm/J5GVnDdbuhx52kCcT9ESSlBuAA4vlBX0zdoM69lJjDSmRSExk/qZMs9cbYtfimb++ht5kgHqMOmqV0Ie5Y7lrU1xYwAqa4MwLlxNFNDoGs/uAmWOkS+SUsIrgUUvEvwmPcWHeXM4rs0g0GnMmPledN+GXO0C9RlAz8Bdj9oyIjxvXYJF5Lm5sTSXYLNMgOwu4P50jGEBXhMCwzbAmvvMoO39Jhtk5fpLJJlmFn7P7szRQPTjC2yz0fc5N3QJrmScvJHYyflVW3TtTQGfAJXabcHAwU6d82gsK3W9RJ9bgIc48yI2Pnf8vErjTQq7toEZAKROfUaynRvQMmHXKe94kc/ecamECfs3wK878gsf21tWQv9Wpjt4uQTmNzY0kBMS2bNdjwm1E1LOTt2sS3GvaKK2LndsYPgv4ipP/hyq+0ZQC911+oYtdRFkqyIUJ8HEq6CKPfRJwb4Hj/6xyznVOB1edhJVagKo3jjCDrlItcxzwD6Vn8syj+Cl5AAAAAElFTkSuQmCC";
 			Image image = Base64ToImage(base64String);
-			Assembly assembly = Assembly.LoadFile(Path.Combine(currentAssemblyPath, ImagesDll));
+			string imagesPath = Path.Combine(currentAssemblyPath, ImagesDll);
+			Assembly assembly = File.Exists(imagesPath) ? Assembly.LoadFile(imagesPath) : null;
 			if (assembly == (Assembly)null)
 			{
 				return image;
@@ -566,7 +567,9 @@ namespace WELROFEN.RibbonDXNet
 			using Stream stream = assembly.GetManifestResourceStream(imageFileName);
 			try
 			{
-				return Image.FromStream(stream);
+				// A copy is returned: an image read from a stream needs that stream kept open.
+				using Image loaded = Image.FromStream(stream);
+				return new Bitmap(loaded);
 			}
 			catch (ArgumentException)
 			{

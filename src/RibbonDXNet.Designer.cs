@@ -722,6 +722,8 @@ namespace WELROFEN.RibbonDXNet
             {
                 components.Dispose();
             }
+            if (disposing)
+                defaultTooltipController.HyperlinkClick -= DefaultTooltipController_HyperlinkClick;
             base.Dispose(disposing);
         }
     }

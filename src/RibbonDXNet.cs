@@ -152,7 +152,8 @@ namespace WELROFEN.RibbonDXNet
 
             defaultTooltipController = DevExpress.Utils.ToolTipController.DefaultController;
             // DefaultController is one instance shared by every control in the process. The
-            // handler added here reacts to hyperlinks in any tooltip that uses it.
+            // handler added here reacts to hyperlinks in any tooltip that uses it, until Dispose
+            // removes it.
             defaultTooltipController.HyperlinkClick += DefaultTooltipController_HyperlinkClick;
 
             this.LostFocus += RibbonDX_LostFocus;
@@ -413,9 +414,9 @@ namespace WELROFEN.RibbonDXNet
             {
                 int[] where = ToIntArray(value);
                 int[] whereinparent = WhereInParent();
-                // With two numbers only the position changes. The third and fourth values come
-                // from WhereInParent, keeping the current size.
-                if (2 < where.Length)
+                // With fewer than four numbers only the position changes. The third and fourth
+                // values come from WhereInParent, keeping the current size.
+                if (3 < where.Length)
                     MoveTo(where[0], where[1], where[2], where[3]);
                 else
                     MoveTo(where[0], where[1], whereinparent[2], whereinparent[3]);

@@ -52,7 +52,7 @@ public partial class RibbonDXNet : EmbeddableUserControl, IRibbonDXNet, IProvide
     private void ShowFontDialog(string groupName)
     {
         // The dialog gets a clone, so SelectedFont only changes when the user presses OK.
-        var fontDialog = new XtraFontDialog((Font)SelectedFont.Clone());
+        using var fontDialog = new XtraFontDialog((Font)SelectedFont.Clone());
 
         if (fontDialog.ShowDialog() == DialogResult.OK)
         {
