@@ -12,6 +12,13 @@ namespace WELROFEN.RibbonDXNet {
 		/// Resolved once; every ConvertAPLChars call decodes through this encoding.
 		/// </summary>
 		static readonly Encoding ansiEncoding = GetAnsiEncoding();
+
+		/// <summary>
+		/// Declared so that ansiEncoding, and the code pages provider it registers, are ready
+		/// before any member runs, RemoveDiacritics included.
+		/// </summary>
+		static Extensions() {
+		}
 		
 		/// <summary>
 		/// Code page 0 is the system ANSI page, which is only reachable after the code pages
@@ -227,14 +234,12 @@ namespace WELROFEN.RibbonDXNet {
 		}
 
 		/// <summary>
-		/// ISO-8859-8 is only available once the code pages provider is registered, so it is
-		/// registered here too: ansiEncoding may not be initialized yet. The result holds whatever
-		/// that encoder substitutes for characters it lacks, read back as UTF-8. ASCII text
-		/// round-trips unchanged.
+		/// ISO-8859-8 is only available once the code pages provider is registered, which
+		/// GetAnsiEncoding does before any member runs. The result holds whatever that encoder
+		/// substitutes for characters it lacks, read back as UTF-8. ASCII text round-trips unchanged.
 		/// </summary>
 		public static string RemoveDiacritics(this string accentedStr) {
 			byte[] tempBytes;
-			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 			tempBytes = Encoding.GetEncoding("ISO-8859-8").GetBytes(accentedStr);
 			return Encoding.UTF8.GetString(tempBytes);
 		}
