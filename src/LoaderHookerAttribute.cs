@@ -1,0 +1,13 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace WELROFEN.RibbonDXNet
+{
+	[ComVisible(false)]
+public class LoaderHookerAttribute : Attribute
+    {
+    public LoaderHookerAttribute()
+	{
+	}
+    }
+}
