@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -53,7 +52,7 @@ namespace WELROFEN.RibbonDXNet
 				RibbonPageGroup pageGroupByName = GetPageGroupByName(pageByName, pageGroupTitle);
 				if (pageGroupByName != null)
 				{
-					((RibbonPageGroupCollection)pageByName.Groups).Remove(pageGroupByName);
+					pageByName.Groups.Remove(pageGroupByName);
 				}
 			}
 		}
@@ -81,22 +80,22 @@ namespace WELROFEN.RibbonDXNet
 						// InvalidCastException.
 						pmenu = (PopupMenu)button.DropDownControl;
 						BarButtonItemLink barButtonItemLink = null;
-						foreach (object itemLink in ((PopupMenuBase)pmenu).ItemLinks)
+						foreach (object itemLink in pmenu.ItemLinks)
 						{
 							barButtonItemLink = (BarButtonItemLink)itemLink;
 							// Option items are matched by Name, built as the button's Name plus
 							// "_" plus NormalizeName(optionTitle). The option's caption is not
 							// used.
-							if (((BarItem)barButtonItemLink.Item).Name == ((BarItem)button).Name + "_" + Extensions.NormalizeName(optionTitle))
+							if (barButtonItemLink.Item.Name == button.Name + "_" + Extensions.NormalizeName(optionTitle))
 							{
-								((PopupMenuBase)pmenu).ItemLinks.Remove((BarItemLink)(object)barButtonItemLink);
+								pmenu.ItemLinks.Remove(barButtonItemLink);
 								// Leaving the loop right after Remove keeps the foreach from
 								// advancing an enumerator over a collection that has just changed.
 								break;
 							}
 						}
 						// The drop-down is assigned back to the button after its menu is edited.
-						button.DropDownControl = (PopupControl)(object)pmenu;
+						button.DropDownControl = pmenu;
 					}
 				}
 			}
@@ -122,7 +121,7 @@ namespace WELROFEN.RibbonDXNet
 						// the trimmed, lower-cased page and group lookups.
 						if (itemLink is BarEditItemLink && ((BarEditItemLink)itemLink).Item.Caption == itemName)
 						{
-							((BarItemLinkCollection)group.ItemLinks).Remove((BarItemLink)(object)((BarEditItemLink)itemLink));
+							group.ItemLinks.Remove(itemLink);
 							// Leaving the loop right after Remove keeps the foreach from advancing
 							// an enumerator over a collection that has just changed.
 							break;
@@ -174,7 +173,7 @@ namespace WELROFEN.RibbonDXNet
 			button = GetButtonByName(pageTitle, pageGroupTitle, buttonTitle);
 			if (button != null)
 			{
-				((BarItem)button).Visibility = (visible ? BarItemVisibility.Always : BarItemVisibility.Never);
+				button.Visibility = (visible ? BarItemVisibility.Always : BarItemVisibility.Never);
 			}
 		}
 
@@ -190,7 +189,7 @@ namespace WELROFEN.RibbonDXNet
 					buttonGroup = GetButtonGroupByName(pageByName, pageGroupByName, buttonGroupTitle);
 					if (buttonGroup != null)
 					{
-						((BarItem)buttonGroup).Visibility = (visible ? BarItemVisibility.Always : BarItemVisibility.Never);
+						buttonGroup.Visibility = (visible ? BarItemVisibility.Always : BarItemVisibility.Never);
 					}
 				}
 			}
@@ -216,7 +215,7 @@ namespace WELROFEN.RibbonDXNet
 							BarEditItem item = ((BarEditItemLink)itemLink).Item;
 							if (item.Caption == itemName)
 							{
-								((BarItem)item).Visibility = (visible ? BarItemVisibility.Always : BarItemVisibility.Never);
+								item.Visibility = (visible ? BarItemVisibility.Always : BarItemVisibility.Never);
 								break;
 							}
 						}
@@ -287,7 +286,7 @@ namespace WELROFEN.RibbonDXNet
 					button = GetButtonByName(page, group, buttonTitle);
 					if (button != null)
 					{
-						((BarItem)button).Visibility = (visible ? BarItemVisibility.Always : BarItemVisibility.Never);
+						button.Visibility = (visible ? BarItemVisibility.Always : BarItemVisibility.Never);
 					}
 				}
 			}
@@ -311,16 +310,16 @@ namespace WELROFEN.RibbonDXNet
 					{
 						pmenu = (PopupMenu)button.DropDownControl;
 						BarButtonItemLink barButtonItemLink = null;
-						foreach (object itemLink in ((PopupMenuBase)pmenu).ItemLinks)
+						foreach (object itemLink in pmenu.ItemLinks)
 						{
 							barButtonItemLink = (BarButtonItemLink)itemLink;
-							if (((BarItem)barButtonItemLink.Item).Name == ((BarItem)button).Name + "_" + Extensions.NormalizeName(optionTitle))
+							if (barButtonItemLink.Item.Name == button.Name + "_" + Extensions.NormalizeName(optionTitle))
 							{
-								((BarItemLink)barButtonItemLink).Visible = visible;
+								barButtonItemLink.Visible = visible;
 								break;
 							}
 						}
-						button.DropDownControl = (PopupControl)(object)pmenu;
+						button.DropDownControl = pmenu;
 					}
 				}
 			}
@@ -346,7 +345,7 @@ namespace WELROFEN.RibbonDXNet
 							BarEditItem item = ((BarEditItemLink)itemLink).Item;
 							if (item.Caption == itemName)
 							{
-								((BarItem)item).Visibility = (visible ? BarItemVisibility.Always : BarItemVisibility.Never);
+								item.Visibility = (visible ? BarItemVisibility.Always : BarItemVisibility.Never);
 								break;
 							}
 						}
@@ -376,32 +375,32 @@ namespace WELROFEN.RibbonDXNet
 				GalleryItemGroup galleryItemGroup = new GalleryItemGroup();
 				GalleryItemGroup galleryItemGroup2 = new GalleryItemGroup();
 				gddFontColor = new GalleryDropDown();
-				((BaseGallery)gddFontColor.Gallery).Appearance.ItemCaptionAppearance.Hovered.Font = new Font("Tahoma", 6.75f);
-				((BaseGallery)gddFontColor.Gallery).Appearance.ItemCaptionAppearance.Hovered.Options.UseFont = true;
-				((BaseGallery)gddFontColor.Gallery).Appearance.ItemCaptionAppearance.Hovered.TextOptions.HAlignment = HorzAlignment.Center;
-				((BaseGallery)gddFontColor.Gallery).Appearance.ItemCaptionAppearance.Normal.Font = new Font("Tahoma", 6.75f);
-				((BaseGallery)gddFontColor.Gallery).Appearance.ItemCaptionAppearance.Normal.Options.UseFont = true;
-				((BaseGallery)gddFontColor.Gallery).Appearance.ItemCaptionAppearance.Normal.TextOptions.HAlignment = HorzAlignment.Center;
-				((BaseGallery)gddFontColor.Gallery).Appearance.ItemCaptionAppearance.Pressed.Font = new Font("Tahoma", 6.75f);
-				((BaseGallery)gddFontColor.Gallery).Appearance.ItemCaptionAppearance.Pressed.Options.UseFont = true;
-				((BaseGallery)gddFontColor.Gallery).Appearance.ItemCaptionAppearance.Pressed.TextOptions.HAlignment = HorzAlignment.Center;
-				((StandaloneGallery)gddFontColor.Gallery).FilterCaption = "All Colors";
-				((BaseGallery)gddFontColor.Gallery).FixedImageSize = false;
+				gddFontColor.Gallery.Appearance.ItemCaptionAppearance.Hovered.Font = new Font("Tahoma", 6.75f);
+				gddFontColor.Gallery.Appearance.ItemCaptionAppearance.Hovered.Options.UseFont = true;
+				gddFontColor.Gallery.Appearance.ItemCaptionAppearance.Hovered.TextOptions.HAlignment = HorzAlignment.Center;
+				gddFontColor.Gallery.Appearance.ItemCaptionAppearance.Normal.Font = new Font("Tahoma", 6.75f);
+				gddFontColor.Gallery.Appearance.ItemCaptionAppearance.Normal.Options.UseFont = true;
+				gddFontColor.Gallery.Appearance.ItemCaptionAppearance.Normal.TextOptions.HAlignment = HorzAlignment.Center;
+				gddFontColor.Gallery.Appearance.ItemCaptionAppearance.Pressed.Font = new Font("Tahoma", 6.75f);
+				gddFontColor.Gallery.Appearance.ItemCaptionAppearance.Pressed.Options.UseFont = true;
+				gddFontColor.Gallery.Appearance.ItemCaptionAppearance.Pressed.TextOptions.HAlignment = HorzAlignment.Center;
+				gddFontColor.Gallery.FilterCaption = "All Colors";
+				gddFontColor.Gallery.FixedImageSize = false;
 				galleryItemGroup.Caption = "Web Colors";
 				galleryItemGroup2.Caption = "System Colors";
-				((BaseGallery)gddFontColor.Gallery).Groups.AddRange(new GalleryItemGroup[2] { galleryItemGroup, galleryItemGroup2 });
-				((BaseGallery)gddFontColor.Gallery).ImageSize = new Size(48, 16);
-				((BaseGallery)gddFontColor.Gallery).ItemImageLocation = Locations.Top;
-				((BaseGallery)gddFontColor.Gallery).RowCount = 5;
-				((BaseGallery)gddFontColor.Gallery).ShowItemText = true;
+				gddFontColor.Gallery.Groups.AddRange(new GalleryItemGroup[2] { galleryItemGroup, galleryItemGroup2 });
+				gddFontColor.Gallery.ImageSize = new Size(48, 16);
+				gddFontColor.Gallery.ItemImageLocation = Locations.Top;
+				gddFontColor.Gallery.RowCount = 5;
+				gddFontColor.Gallery.ShowItemText = true;
 				// With FixedImageSize off, the 48x16 ImageSize is a starting size. The gallery may
 				// resize in both directions, five rows high.
 				gddFontColor.Gallery.SizeMode = GallerySizeMode.Both;
-				((PopupMenuBase)gddFontColor).Name = "gddFontColor";
-				((PopupMenuBase)gddFontColor).Ribbon = (RibbonControl)(object)ribbonControl1;
+				gddFontColor.Name = "gddFontColor";
+				gddFontColor.Ribbon = ribbonControl1;
 				gddFontColor.GalleryItemClick += gddFontColor_Gallery_ItemClick;
 				gddFontColor.GalleryCustomDrawItemImage += gddFontColor_Gallery_CustomDrawItemImage;
-				((PopupMenuBase)gddFontColor).Popup += gddFontColor_Popup;
+				gddFontColor.Popup += gddFontColor_Popup;
 			}
 		}
 
@@ -414,21 +413,21 @@ namespace WELROFEN.RibbonDXNet
 			if (iFontColor == null)
 			{
 				iFontColor = new BarButtonItem();
-				((BarBaseButtonItem)iFontColor).ButtonStyle = BarButtonStyle.DropDown;
+				iFontColor.ButtonStyle = BarButtonStyle.DropDown;
 				// The ampersand makes the following letter the access key, and it is not shown in
 				// the caption.
 				iFontColor.Caption = "Font C&olor";
-				((BarItem)iFontColor).CategoryGuid = new Guid("d3052f28-4b3e-4bae-b581-b3bb1c432258");
-				((BarItem)iFontColor).Description = "Formats the selected text with the color you click.";
-				iFontColor.DropDownControl = (PopupControl)(object)gddFontColor;
-				((BarItem)iFontColor).Hint = "Font Color";
-				((BarItem)iFontColor).Id = 30;
+				iFontColor.CategoryGuid = new Guid("d3052f28-4b3e-4bae-b581-b3bb1c432258");
+				iFontColor.Description = "Formats the selected text with the color you click.";
+				iFontColor.DropDownControl = gddFontColor;
+				iFontColor.Hint = "Font Color";
+				iFontColor.Id = 30;
 				// This index points into the ribbon's image collection, so it depends on which
 				// images are loaded there.
 				iFontColor.ImageIndex = 5;
-				((BarItem)iFontColor).Name = "iFontColor";
-				((BarItem)iFontColor).ItemClick += iFontColor_ItemClick;
-				((BarItems)((RibbonControl)ribbonControl1).Items).Add((BarItem)(object)iFontColor);
+				iFontColor.Name = "iFontColor";
+				iFontColor.ItemClick += iFontColor_ItemClick;
+				ribbonControl1.Items.Add(iFontColor);
 			}
 		}
 
@@ -463,7 +462,7 @@ namespace WELROFEN.RibbonDXNet
 		{
 			foreach (BarItemLink itemLink in group.ItemLinks)
 			{
-				if (itemLink is BarButtonItemLink && ((BarItemLink)(BarButtonItemLink)itemLink).Caption.Trim().ToLower() == buttonTitle.Trim().ToLower())
+				if (itemLink is BarButtonItemLink && itemLink.Caption.Trim().ToLower() == buttonTitle.Trim().ToLower())
 				{
 					return ((BarButtonItemLink)itemLink).Item;
 				}
@@ -536,9 +535,9 @@ namespace WELROFEN.RibbonDXNet
 
 		private BarButtonItem GetGroupButtonByName(RibbonPage page, RibbonPageGroup group, BarButtonGroup buttonGroup, string buttonTitle)
 		{
-			foreach (object itemLink in ((BarCustomContainerItem)buttonGroup).ItemLinks)
+			foreach (object itemLink in buttonGroup.ItemLinks)
 			{
-				if (itemLink is BarButtonItemLink && ((BarItemLink)(BarButtonItemLink)itemLink).Caption.Trim().ToLower() == buttonTitle.Trim().ToLower())
+				if (itemLink is BarButtonItemLink && ((BarButtonItemLink)itemLink).Caption.Trim().ToLower() == buttonTitle.Trim().ToLower())
 				{
 					return ((BarButtonItemLink)itemLink).Item;
 				}
@@ -560,7 +559,7 @@ namespace WELROFEN.RibbonDXNet
 			Image image = Base64ToImage(base64String);
 			string imagesPath = Path.Combine(currentAssemblyPath, ImagesDll);
 			Assembly assembly = File.Exists(imagesPath) ? Assembly.LoadFile(imagesPath) : null;
-			if (assembly == (Assembly)null)
+			if (assembly == null)
 			{
 				return image;
 			}
@@ -583,7 +582,7 @@ namespace WELROFEN.RibbonDXNet
 		/// </summary>
 		public RibbonPage GetPageByName(string pageTitle)
 		{
-			foreach (RibbonPage page in (CollectionBase)ribbonControl1.Pages)
+			foreach (RibbonPage page in ribbonControl1.Pages)
 			{
 				if (page.Name.Trim().ToLower() == Extensions.NormalizeName(pageTitle).Trim().ToLower())
 				{
@@ -595,7 +594,7 @@ namespace WELROFEN.RibbonDXNet
 
 		private RibbonPageGroup GetPageGroupByName(RibbonPage page, string pageGroupTitle)
 		{
-			foreach (RibbonPageGroup group in (CollectionBase)page.Groups)
+			foreach (RibbonPageGroup group in page.Groups)
 			{
 				if (group.Text.Trim().ToLower() == pageGroupTitle.Trim().ToLower())
 				{
@@ -618,7 +617,7 @@ namespace WELROFEN.RibbonDXNet
 			{
 				return null;
 			}
-			foreach (RibbonPageGroup group in (CollectionBase)pageByName.Groups)
+			foreach (RibbonPageGroup group in pageByName.Groups)
 			{
 				if (group.Text.Trim().ToLower() == pageGroupTitle.Trim().ToLower())
 				{
@@ -635,7 +634,7 @@ namespace WELROFEN.RibbonDXNet
 		{
 			foreach (object itemLink in ribbonControl1.Toolbar.ItemLinks)
 			{
-				if (itemLink is BarButtonItemLink && ((BarItemLink)(BarButtonItemLink)itemLink).Caption.Trim().ToLower() == buttonTitle.Trim().ToLower())
+				if (itemLink is BarButtonItemLink && ((BarButtonItemLink)itemLink).Caption.Trim().ToLower() == buttonTitle.Trim().ToLower())
 				{
 					return ((BarButtonItemLink)itemLink).Item;
 				}
