@@ -57,13 +57,12 @@ namespace WELROFEN.RibbonDXNet {
 		/// <summary>
 		/// Unrecognised or empty text yields None.
 		/// </summary>
-		public static BorderStyle ConvertBorderStyle(string anchor) {
-			anchor = anchor.Trim().ToLower();
+		public static BorderStyle ConvertBorderStyle(string borderStyle) {
+			borderStyle = borderStyle.Trim().ToLower();
 			BorderStyle v = BorderStyle.None;
-			v = BorderStyle.None;
-			if(anchor == "fixed3d")
+			if(borderStyle == "fixed3d")
 				v = BorderStyle.Fixed3D;
-			if(anchor == "fixedsingle")
+			if(borderStyle == "fixedsingle")
 				v = BorderStyle.FixedSingle;
 			return v;
 		}
@@ -93,13 +92,12 @@ namespace WELROFEN.RibbonDXNet {
 			return v;
 		}
 
-		public static CharacterCasing ConvertCharacterCasing(string anchor) {
-			anchor = anchor.Trim().ToLower();
+		public static CharacterCasing ConvertCharacterCasing(string characterCasing) {
+			characterCasing = characterCasing.Trim().ToLower();
 			CharacterCasing v = CharacterCasing.Normal;
-			v = CharacterCasing.Normal;
-			if(anchor == "upper")
+			if(characterCasing == "upper")
 				v = CharacterCasing.Upper;
-			if(anchor == "lower")
+			if(characterCasing == "lower")
 				v = CharacterCasing.Lower;
 			return v;
 		}
@@ -113,13 +111,12 @@ namespace WELROFEN.RibbonDXNet {
 			return v;
 		}
 
-		public static HorizontalAlignment ConvertHorizontalAlignment(string anchor) {
-			anchor = anchor.Trim().ToLower();
+		public static HorizontalAlignment ConvertHorizontalAlignment(string horizontalAlignment) {
+			horizontalAlignment = horizontalAlignment.Trim().ToLower();
 			HorizontalAlignment v = HorizontalAlignment.Left;
-			v = HorizontalAlignment.Left;
-			if(anchor == "right")
+			if(horizontalAlignment == "right")
 				v = HorizontalAlignment.Right;
-			if(anchor == "center")
+			if(horizontalAlignment == "center")
 				v = HorizontalAlignment.Center;
 			return v;
 		}
@@ -171,14 +168,14 @@ namespace WELROFEN.RibbonDXNet {
 			return v;
 		}
 
-		public static ScrollBars ConvertScrollBars(string anchor) {
-			anchor = anchor.Trim().ToLower();
+		public static ScrollBars ConvertScrollBars(string scrollBars) {
+			scrollBars = scrollBars.Trim().ToLower();
 			ScrollBars v = ScrollBars.None;
-			if(anchor == "horizontal")
+			if(scrollBars == "horizontal")
 				v = v | ScrollBars.Horizontal;
-			if(anchor == "vertical")
+			if(scrollBars == "vertical")
 				v = v | ScrollBars.Vertical;
-			if(anchor == "both")
+			if(scrollBars == "both")
 				v = v | ScrollBars.Both;
 			return v;
 		}

@@ -30,7 +30,6 @@ namespace WELROFEN.RibbonDXNet {
                 var cp = base.CreateParams;
                 if(hostParent != IntPtr.Zero) {
                     cp.Parent = hostParent;
-                    const int WS_CHILD = 0x40000000;
                     const int WS_CLIPSIBLINGS = 0x04000000;
                     cp.Style |= WS_CHILD | WS_CLIPSIBLINGS;
                     const int WS_EX_CONTROLPARENT = 0x10000;

@@ -7,7 +7,6 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 
-using SysConvert = System.Convert;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
@@ -81,7 +80,7 @@ namespace WELROFEN.RibbonDXNet
         private void barEditItem_EditValueChanged(object sender, EventArgs e)
         {
             var editItem = sender as BarEditItem;
-            string colorName = editItem.Name;
+            string itemName = editItem.Name;
             object value = "";
 
             //RepositoryItemColorPickEdit であれば、編集対象は Color object として扱う(Skelton コードの ColorPickEdit なので value は return されなくなっている）
@@ -91,11 +90,11 @@ namespace WELROFEN.RibbonDXNet
                 // 128, 0) becomes {255, 128, 0}. The item Name (group name + "_" + normalized
                 // title) identifies the control.
                 Color selectedColor = ((Color)editItem.EditValue);
-                ValueChanged(colorName, new int[] { selectedColor.R, selectedColor.G, selectedColor.B });
+                ValueChanged(itemName, new int[] { selectedColor.R, selectedColor.G, selectedColor.B });
             }
             else if (editItem.Edit is RepositoryItemCalcEdit) {
-                value = SysConvert.ToDouble(editItem.EditValue);
-                ValueChanged(colorName, value);
+                value = Convert.ToDouble(editItem.EditValue);
+                ValueChanged(itemName, value);
             }
         }
 
@@ -286,8 +285,6 @@ namespace WELROFEN.RibbonDXNet
         {
             var comboBox = sender as ComboBoxEdit;
 
-            string tag = (string)comboBox.Properties.Tag;
-
             // Clearing the value on every popup means re-picking the entry already shown still
             // changes SelectedIndex and raises SelectedIndexChanged. The clearing itself is not
             // reported.
@@ -426,7 +423,7 @@ namespace WELROFEN.RibbonDXNet
             rgbiFont.Gallery.AllowHoverImages = true;
             galleryGroup.Caption = "Main";
             rgbiFont.Gallery.Groups.AddRange(new GalleryItemGroup[] { galleryGroup });
-            rgbiFont.Gallery.ItemClick += gallery_Gallery_ItemClick;
+            rgbiFont.Gallery.ItemClick += rgbiFont_Gallery_ItemClick;
 
             rgbiFont.GalleryDropDown = gddFont;
             // Must be set before InitFontGallery, which stamps this name into every item's Tag.
@@ -440,7 +437,7 @@ namespace WELROFEN.RibbonDXNet
             ribbonControl1.RepositoryItems.Add(repSpinEdit);
 
             group.ItemLinks.Add(rgbiFont);
-            group.CaptionButtonClick += group_CaptionButtonClick;
+            group.CaptionButtonClick += fontGroup_CaptionButtonClick;
 
             InitFontGallery();
 
@@ -500,11 +497,11 @@ namespace WELROFEN.RibbonDXNet
 
         private void CreateColorPopup(PopupControlContainer container, string objectName)
         {
-            cp = new ColorPopup(container, objectName, iFontColor, this);
-            cp.ColorValueChanged += new ColorPopup.ColorValueChangedEvent(Cp_ColorValueChanged);
+            colorPopup = new ColorPopup(container, objectName, iFontColor, this);
+            colorPopup.ColorValueChanged += new ColorPopup.ColorValueChangedEvent(ColorPopup_ColorValueChanged);
         }
 
-        private void Cp_ColorValueChanged(string objectName, Color color)
+        private void ColorPopup_ColorValueChanged(string objectName, Color color)
         {
             ValueChanged(objectName, new int[] { color.R, color.G, color.B });
         }
@@ -544,21 +541,21 @@ namespace WELROFEN.RibbonDXNet
             {
                 // Families without a Regular style are skipped, since constructing a Font with the
                 // default style would fail for them.
-                if (FontFamily.Families[i].IsStyleAvailable(FontStyle.Regular))
+                if (families[i].IsStyleAvailable(FontStyle.Regular))
                 {
-                    string str1 = families[i].Name;
+                    string fontName = families[i].Name;
                     GalleryItem item = new GalleryItem();
-                    item.Caption = str1;
+                    item.Caption = fontName;
                     // 32x28 preview drawn at size 12. The same image is used for hover.
-                    item.Image = GetFontImage(32, 28, str1, 12);
+                    item.Image = GetFontImage(32, 28, fontName, 12);
                     item.HoverImage = item.Image;
-                    item.Description = str1;
-                    item.Hint = str1;
+                    item.Description = fontName;
+                    item.Hint = fontName;
                     try
                     {
                         // Tag layout: [0] the gallery name reported to the host, [1] a 9pt Font
                         // for the entry.
-                        item.Tag = new object[] { rgbiFont.Name, new Font(str1, 9F) };
+                        item.Tag = new object[] { rgbiFont.Name, new Font(fontName, 9F) };
                         // Symbol fonts carry the default font instead, so their entry stays
                         // readable, and are marked in the description.
                         if (ControlUtils.IsSymbolFont((Font)((object[])item.Tag)[1]))

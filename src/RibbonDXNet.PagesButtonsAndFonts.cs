@@ -41,8 +41,8 @@ public partial class RibbonDXNet : EmbeddableUserControl, IRibbonDXNet, IProvide
     private void SetResultColor(Color color, DevExpress.XtraBars.Ribbon.GalleryItem item)
     {
         // The colour popup exists only once a font gallery has been added.
-        if (cp != null)
-            cp.ResultColor = color;
+        if (colorPopup != null)
+            colorPopup.ResultColor = color;
         selColor = color;
 
         if (item != null)
@@ -116,7 +116,6 @@ public partial class RibbonDXNet : EmbeddableUserControl, IRibbonDXNet, IProvide
         SetFont(e.Item.Caption, e.Item);
 
         object[] tag = (object[])e.Item.Tag;
-        var fontSizeTag = (Font)tag[1];
 
         // The size sent comes from the size editor through SetFont, not from the preview font in
         // the Tag.
@@ -161,18 +160,17 @@ public partial class RibbonDXNet : EmbeddableUserControl, IRibbonDXNet, IProvide
         MakeColorVisible(CurrentColorItem);
     }
 
-    private void group_CaptionButtonClick(object sender, RibbonPageGroupEventArgs e)
+    private void fontGroup_CaptionButtonClick(object sender, RibbonPageGroupEventArgs e)
     {
         var group = (RibbonPageGroup)sender;
         ShowFontDialog(group.Name);
     }
 
-    private void gallery_Gallery_ItemClick(object sender, GalleryItemClickEventArgs e)
+    private void rgbiFont_Gallery_ItemClick(object sender, GalleryItemClickEventArgs e)
     {
         SetFont(e.Item.Caption, e.Item);
 
         object[] tag = (object[])e.Item.Tag;
-        var fontSizeTag = (Font)tag[1];
 
         // This gallery reports only the family name and size, without colour.
         ValueChanged((string)tag[0], new object[] { selFont.FontFamily.Name, selFont.Size });
@@ -180,7 +178,7 @@ public partial class RibbonDXNet : EmbeddableUserControl, IRibbonDXNet, IProvide
 
     private void iFontColor_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-        selColor = cp.ResultColor;
+        selColor = colorPopup.ResultColor;
     }
 
     public void AddPage(string pageTitle)

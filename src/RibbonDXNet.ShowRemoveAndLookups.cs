@@ -134,9 +134,9 @@ namespace WELROFEN.RibbonDXNet
 		public void SetText(string pageTitle, string pageGroupTitle, string textBoxTitle, string text)
 		{
 			LicenseGuard.Ensure();
-			// text2 keeps the title as received. The caption comparison below uses it rather than
+			// itemName keeps the title as received. The caption comparison below uses it rather than
 			// the converted textBoxTitle.
-			string text2 = textBoxTitle;
+			string itemName = textBoxTitle;
 			pageTitle = Extensions.AV2ANSI(pageTitle, CalledFromAPL);
 			pageGroupTitle = Extensions.AV2ANSI(pageGroupTitle, CalledFromAPL);
 			textBoxTitle = Extensions.AV2ANSI(textBoxTitle, CalledFromAPL);
@@ -153,7 +153,7 @@ namespace WELROFEN.RibbonDXNet
 						if (itemLink is BarEditItemLink)
 						{
 							BarEditItem item = ((BarEditItemLink)itemLink).Item;
-							if (item.Caption == text2)
+							if (item.Caption == itemName)
 							{
 								item.EditValue = text;
 							}
@@ -552,7 +552,6 @@ namespace WELROFEN.RibbonDXNet
 
 		private Image GetImage(string imageFileName)
 		{
-			Path.Combine(currentAssemblyPath, "Images");
 			// Embedded fallback image, decoded before the library is opened. It is returned
 			// whenever the named resource cannot be read.
 			string base64String = "iVBORw0KGgoAAAANSUhEUgAAABAAAAAQCAYAAAAf8/9hAAAABGdBTUEAAK/INwWK6QAAABl0RVh0U29mdHdhcmUAQWRvYmUgSW1hZ2VSZWFkeXHJZTwAAAKJSURBVDhPZZNdSFNxGMafM225zablKj/XDG82K6hAIfAivPGupKRAtAuJNE4liUWtRKguulC868MuuppNSY3SchBEUWnNdLo5NBSd5szMm66C7by9/6NnbfMPB87X73ne5zn/AyStP5fKHOvVh10rlY5wqMJOs8eLaKqkYNl3KMc1XLTLkfx+7JqqivXrtUfcPysdyvdiEwVsOpq0SjSeL9FonkQj1jT6sN9CnmyTuxvQJwgJ+FfVAd98qSU6XShRcB/IXwDy5YO+5YG+5oCGs0Ef94CGdhuUnvRtvtZ4kdVTdvdCSVZ02gb63dlGy7flBHiE4dlrDfTjUQe9s4D6zXrlQQpc6hThE0WOpYpCZcYmqbC2Fm/J5GVnDdbuhx52kCcT9ESSlBuAA4vlBX0zdoM69lJjDSmRSExk/qZMs9cbYtfimb++ht5kgHqMOmqV0Ie5Y7lrU1xYwAqa4MwLlxNFNDoGs/uAmWOkS+SUsIrgUUvEvwmPcWHeXM4rs0g0GnMmPledN+GXO0C9RlAz8Bdj9oyIjxvXYJF5Lm5sTSXYLNMgOwu4P50jGEBXhMCwzbAmvvMoO39Jhtk5fpLJJlmFn7P7szRQPTjC2yz0fc5N3QJrmScvJHYyflVW3TtTQGfAJXabcHAwU6d82gsK3W9RJ9bgIc48yI2Pnf8vErjTQq7toEZAKROfUaynRvQMmHXKe94kc/ecamECfs3wK878gsf21tWQv9Wpjt4uQTmNzY0kBMS2bNdjwm1E1LOTt2sS3GvaKK2LndsYPgv4ipP/hyq+0ZQC911+oYtdRFkqyIUJ8HEq6CKPfRJwb4Hj/6xyznVOB1edhJVagKo3jjCDrlItcxzwD6Vn8syj+Cl5AAAAAElFTkSuQmCC";

@@ -86,7 +86,7 @@ namespace WELROFEN.RibbonDXNet
         public event LeaveEvent Leave;
         public event SelectedIndexChangedEvent SelectedIndexChanged;
 
-        public ColorPopup cp;
+        public ColorPopup colorPopup;
 
         public GalleryDropDown gddFont;
         public GalleryDropDown gddFontColor;
@@ -837,9 +837,9 @@ namespace WELROFEN.RibbonDXNet
         {
             // The sender is the CalcEdit editor, not the repository item. Its Properties.Tag is
             // the key set in AddCalcEdit.
-            var e1 = sender as CalcEdit;
-            var key = (string)e1.Properties.Tag;
-            ValueChanged(key, e1.EditValue);
+            var calcEditor = sender as CalcEdit;
+            var key = (string)calcEditor.Properties.Tag;
+            ValueChanged(key, calcEditor.EditValue);
         }
     }
 }

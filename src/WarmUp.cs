@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace WELROFEN.RibbonDXNet
 {
 	/// <summary>
-	/// Off-thread pre-warmer. Talk: IsReady polling.
+	/// Off-thread pre-warmer.
 	/// </summary>
 	[ComVisible(true),
 	ClassInterface(ClassInterfaceType.None),
@@ -84,7 +84,7 @@ public class WarmUp : WELROFEN.RibbonDXNet.IWarmUp, IProvideClassInfo
             System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
             try
             {
-                if (new RibbonDXNet() is System.IDisposable disposable) disposable.Dispose();
+                new RibbonDXNet().Dispose();
                 TouchFonts();
             }
             catch (System.Exception ex) { error = ex.GetType().Name + ": " + ex.Message; }
