@@ -43,8 +43,8 @@ internal class Resources
 	    {
 		get
 		{
-		    object @object = ResourceManager.GetObject("ApplicationButton", resourceCulture);
-		    return (global::System.Drawing.Bitmap)@object;
+		    object obj = ResourceManager.GetObject("ApplicationButton", resourceCulture);
+		    return (global::System.Drawing.Bitmap)obj;
 		}
 	    }
 
@@ -52,8 +52,8 @@ internal class Resources
 	    {
 		get
 		{
-		    object @object = ResourceManager.GetObject("SuperToolTipImage", resourceCulture);
-		    return (global::System.Drawing.Bitmap)@object;
+		    object obj = ResourceManager.GetObject("SuperToolTipImage", resourceCulture);
+		    return (global::System.Drawing.Bitmap)obj;
 		}
 	    }
 
