@@ -34,8 +34,8 @@ namespace WELROFEN.RibbonDXNet {
           return E_NOTIMPL;
         }
         var typeLib = TypeLibs.GetOrAdd(tlbFile, path => {
-          LoadTypeLibEx(path, 0 /*REGKIND_DEFAULT*/, out var typeInfo);
-          return typeInfo;
+          LoadTypeLibEx(path, 0 /*REGKIND_DEFAULT*/, out var library);
+          return library;
         });
         var guid = comClass.GUID;
         typeLib.GetTypeInfoOfGuid(ref guid, out typeInfo);

@@ -356,9 +356,9 @@ namespace WELROFEN.RibbonDXNet
 
 		public Image Base64ToImage(string base64String)
 		{
-			byte[] array = Convert.FromBase64String(base64String);
-			MemoryStream memoryStream = new MemoryStream(array, 0, array.Length);
-			memoryStream.Write(array, 0, array.Length);
+			byte[] bytes = Convert.FromBase64String(base64String);
+			MemoryStream memoryStream = new MemoryStream(bytes, 0, bytes.Length);
+			memoryStream.Write(bytes, 0, bytes.Length);
 			// The stream is not disposed, because GDI+ needs the source stream to stay open for as
 			// long as the image is in use.
 			return Image.FromStream(memoryStream, true);
@@ -372,8 +372,8 @@ namespace WELROFEN.RibbonDXNet
 		{
 			if (gddFontColor == null)
 			{
-				GalleryItemGroup galleryItemGroup = new GalleryItemGroup();
-				GalleryItemGroup galleryItemGroup2 = new GalleryItemGroup();
+				GalleryItemGroup webColorsGroup = new GalleryItemGroup();
+				GalleryItemGroup systemColorsGroup = new GalleryItemGroup();
 				gddFontColor = new GalleryDropDown();
 				gddFontColor.Gallery.Appearance.ItemCaptionAppearance.Hovered.Font = new Font("Tahoma", 6.75f);
 				gddFontColor.Gallery.Appearance.ItemCaptionAppearance.Hovered.Options.UseFont = true;
@@ -386,9 +386,9 @@ namespace WELROFEN.RibbonDXNet
 				gddFontColor.Gallery.Appearance.ItemCaptionAppearance.Pressed.TextOptions.HAlignment = HorzAlignment.Center;
 				gddFontColor.Gallery.FilterCaption = "All Colors";
 				gddFontColor.Gallery.FixedImageSize = false;
-				galleryItemGroup.Caption = "Web Colors";
-				galleryItemGroup2.Caption = "System Colors";
-				gddFontColor.Gallery.Groups.AddRange(new GalleryItemGroup[2] { galleryItemGroup, galleryItemGroup2 });
+				webColorsGroup.Caption = "Web Colors";
+				systemColorsGroup.Caption = "System Colors";
+				gddFontColor.Gallery.Groups.AddRange(new GalleryItemGroup[2] { webColorsGroup, systemColorsGroup });
 				gddFontColor.Gallery.ImageSize = new Size(48, 16);
 				gddFontColor.Gallery.ItemImageLocation = Locations.Top;
 				gddFontColor.Gallery.RowCount = 5;
